@@ -517,6 +517,21 @@ namespace Valnovex.RAD2D.Logging
         /// <param name="logString">The log string.</param>
         public void LogException(string logString)
         {
+            try
+            {
+                if (IsLogging() && writer != null)
+                {
+                    // Written inside whichever element is open, so an exception appears under the
+                    // call that raised it.
+                    writer.WriteStartElement(ERROR);
+                    writer.WriteAttributeString(MESSAGE, logString);
+                    writer.WriteEndElement();
+                }
+            }
+            catch
+            {
+                // Ignore any exceptions as this behavior need to be atomic.
+            }
         }
 
         /// <summary>
