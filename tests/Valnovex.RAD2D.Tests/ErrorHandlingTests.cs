@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using Valnovex.RAD2D.Components.ErrorLogger;
@@ -34,7 +33,7 @@ namespace Valnovex.RAD2D.Tests
             Assert.IsType<Rad2dException>(thrown[3]);
             Assert.Equal("Line.Move", thrown[3].Message);
             Assert.Same(invalid, thrown[3].InnerException);
-            string[] errors = root.Descendants("E").Select(e => (string)e.Attribute("M")).ToArray();
+            string[] errors = TraceFile.Errors(root);
             Assert.Contains(invalid.ToString(), errors);
             Assert.Contains("Line.Move : " + invalid, errors);
         }

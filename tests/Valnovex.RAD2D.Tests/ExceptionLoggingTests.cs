@@ -10,11 +10,6 @@ namespace Valnovex.RAD2D.Tests
 {
     public class ExceptionLoggingTests
     {
-        private static string[] Errors(XElement root)
-        {
-            return root.Descendants("E").Select(e => (string)e.Attribute("M")).ToArray();
-        }
-
         [Fact]
         public void LogException_WritesErrorInsideOpenFunction_OnlyAtTheConfiguredLevel()
         {
@@ -54,7 +49,7 @@ namespace Valnovex.RAD2D.Tests
                 "outer : " + inner,
                 "SelectSet is invalid.  Save and close document.",
                 "The RAD Object is read-only and cannot be modified."
-            }, Errors(root));
+            }, TraceFile.Errors(root));
             Assert.Same(inner, outer.InnerException);
             Assert.NotEqual("SelectSet is invalid.  Save and close document.", selectSet.Message);
             Assert.Equal("The RAD Object is read-only and cannot be modified.", readOnly.Message);
@@ -80,7 +75,7 @@ namespace Valnovex.RAD2D.Tests
             Assert.IsType<Rad2dException>(thrown[2]);
             Assert.Equal("RAD method failed.", thrown[2].Message);
             Assert.Equal(new Exception[] { invalidArg, badIndex, unknown }, thrown.Select(e => e.InnerException));
-            string[] errors = Errors(root);
+            string[] errors = TraceFile.Errors(root);
             Assert.Equal(3, errors.Length);
             for (int index = 0; index < errors.Length; index++)
             {

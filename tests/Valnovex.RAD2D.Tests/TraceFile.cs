@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Xml.Linq;
 using Microsoft.Win32;
 using Valnovex.RAD2D.Logging;
@@ -55,6 +56,14 @@ namespace Valnovex.RAD2D.Tests
             XElement root = XDocument.Load(file).Root;
             File.Delete(file);
             return root;
+        }
+
+        /// <summary>
+        /// The messages of every E element in a trace, in order.
+        /// </summary>
+        internal static string[] Errors(XElement root)
+        {
+            return root.Descendants("E").Select(e => (string)e.Attribute("M")).ToArray();
         }
     }
 
