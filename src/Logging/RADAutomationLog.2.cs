@@ -109,17 +109,22 @@ namespace Valnovex.RAD2D.Logging
                     var assemblyName = Path.GetFileNameWithoutExtension(assemblyPath);
                     LogInprocEndToFile();
 
-                    // Create Output Directory if it does not exist.
-                    CreateOutputDirectory(assemblyName);
+                    try
+                    {
+                        // Create Output Directory if it does not exist.
+                        CreateOutputDirectory(assemblyName);
 
-                    // Move the file over to the specified directory.
-                    MoveLogFile(assemblyName, testName);
+                        // Move the file over to the specified directory.
+                        MoveLogFile(assemblyName, testName);
 
-                    // Cleanup all the log files that are in the temp folder
-                    DeleteOldLogFiles();
-
-                    // Start the new log file
-                    LogInprocStartToFile(applicationVersion, applicationName);
+                        // Cleanup all the log files that are in the temp folder
+                        DeleteOldLogFiles();
+                    }
+                    finally
+                    {
+                        // Start the new log file, even when the move failed.
+                        LogInprocStartToFile(applicationVersion, applicationName);
+                    }
                 }
             }
             catch
@@ -236,6 +241,8 @@ namespace Valnovex.RAD2D.Logging
                     // Indent with empty IndentChars puts each element on its own line without
                     // leading spaces, keeping the file small but still line-oriented.
                     writerSettings.IndentChars = "";
+                    // A trace still open is closed first, so its file is complete and released.
+                    LogInprocEndToFile();
                     writer = XmlWriter.Create(xmlFileName, writerSettings);
                     if (writer != null)
                     {
@@ -587,7 +594,7 @@ namespace Valnovex.RAD2D.Logging
 
                     foreach (T o in arrayParameter)
                     {
-                        string type = CompressTypeString(o.GetType().ToString());
+                        string type = o == null ? "null" : CompressTypeString(o.GetType().ToString());
                         if (type.Contains("Valnovex"))
                         {
                             // Enums from that namespace are written by name, while other types
@@ -602,13 +609,13 @@ namespace Valnovex.RAD2D.Logging
                                 LogParameter(parameterType, (object)o);
                             }
                         }
-                        else if (type == typeof(System.Drawing.Image).ToString())
+                        else if (o is Image)
                         {
-                            LogParameter(parameterType, (object)(Image)Convert.ChangeType(o, typeof(Image)));
+                            LogImageParameter(parameterType, (Image)(object)o);
                         }
                         else
                         {
-                            LogParameter(parameterType, type, o.ToString());
+                            LogParameter(parameterType, type, o?.ToString());
                         }
                     }
                     writer.WriteEndElement();
@@ -738,13 +745,22 @@ namespace Valnovex.RAD2D.Logging
                             Type type1 = value.GetType();
 
                             // Only the direct base type is examined here, unlike the full
-                            // hierarchy walk done for wrappers in LogFunctionStartPrivate.
-                            string baseClassName = value.GetType().BaseType.ToString();
+                            // hierarchy walk done for wrappers in LogFunctionStartPrivate. A plain
+                            // System.Object has no base type and gets an empty name.
+                            string baseClassName = Convert.ToString(value.GetType().BaseType);
                             if (baseClassName.Contains("LoggableObject"))
                             {
-                                uniqueID = ((dynamic)logobject).GetUniqueID().ToString();
-                                writer.WriteAttributeString(DATATYPE, value.ToString());
-                                writer.WriteAttributeString(VALUE, CompressRadObjectID(uniqueID));
+                                try
+                                {
+                                    uniqueID = ((dynamic)logobject).GetUniqueID().ToString();
+                                    writer.WriteAttributeString(DATATYPE, value.ToString());
+                                    writer.WriteAttributeString(VALUE, CompressRadObjectID(uniqueID));
+                                }
+                                catch
+                                {
+                                    writer.WriteAttributeString(DATATYPE, value.ToString());
+                                    writer.WriteAttributeString(VALUE, "Invalid object");
+                                }
                             }
                             else if (baseClassName.Contains("DrawingObjectBase"))
                             {
@@ -758,9 +774,16 @@ namespace Valnovex.RAD2D.Logging
                                 catch
                                 {
                                     // ComFromNet is a non-public instance method looked up by
-                                    // name, and it is used only when GetUniqueID fails.
-                                    var obj = methodInfo.Invoke(value, null);
-                                    uniqueID = ((dynamic)obj).Key(true).ToString();
+                                    // name, and it is used only when GetUniqueID fails. When it
+                                    // fails too, uniqueID stays null and the object is invalid.
+                                    try
+                                    {
+                                        var obj = methodInfo.Invoke(value, null);
+                                        uniqueID = ((dynamic)obj).Key(true).ToString();
+                                    }
+                                    catch
+                                    {
+                                    }
                                 }
 
                                 if (uniqueID != null)

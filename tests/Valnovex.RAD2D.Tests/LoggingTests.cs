@@ -79,22 +79,26 @@ namespace Valnovex.RAD2D.Tests
                 log.LogParameter("I", (object)42);
                 log.LogParameter("I", (object)true);
                 log.LogParameter("I", (object)new[] { 1.5, 2.5 });
-                log.LogParameter("I", new List<string> { "a", "b" });
+                log.LogParameter("I", new List<string> { "a", null, "b" });
                 using (var image = new Bitmap(640, 480))
                 {
                     log.LogImageParameter("I", image);
                 }
                 log.LogParameter("R", (object)null);
                 log.LogParameter("R", new Version(2, 1));
+                log.LogParameter("R", new Sheet());
+                log.LogParameter("R", new Line());
+                log.LogParameter("R", new object());
                 log.LogStaticFunctionEnd("Document.AddLine");
             });
 
             var parameters = Body(root).Element("F").Elements("P").ToList();
-            Assert.Equal(new[] { "s:Layer 1", "i:42", "b:T", "System.Drawing.Bitmap:640,480", "null:null", "2.1:Invalid object" },
+            Assert.Equal(new[] { "s:Layer 1", "i:42", "b:T", "System.Drawing.Bitmap:640,480", "null:null", "2.1:Invalid object",
+                    typeof(Sheet) + ":Invalid object", typeof(Line) + ":Invalid object", "System.Object:Invalid object" },
                 parameters.Select(p => (string)p.Attribute("t") + ":" + (string)p.Attribute("v")));
             var arrays = Body(root).Element("F").Elements("A").ToList();
             Assert.Equal(new[] { "d:1.5", "d:2.5" }, arrays[0].Elements("P").Select(p => (string)p.Attribute("t") + ":" + (string)p.Attribute("v")));
-            Assert.Equal(new[] { "s:a", "s:b" }, arrays[1].Elements("P").Select(p => (string)p.Attribute("t") + ":" + (string)p.Attribute("v")));
+            Assert.Equal(new[] { "s:a", "null:null", "s:b" }, arrays[1].Elements("P").Select(p => (string)p.Attribute("t") + ":" + (string)p.Attribute("v")));
         }
 
         [Fact]

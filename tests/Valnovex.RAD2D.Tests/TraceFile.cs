@@ -79,4 +79,23 @@ namespace Valnovex.RAD2D.Tests
             return id;
         }
     }
+
+    /// <summary>
+    /// API objects the log knows by their base class, here without an identity to give.
+    /// </summary>
+    public class LoggableObject
+    {
+    }
+
+    public class Sheet : LoggableObject
+    {
+    }
+
+    public class DrawingObjectBase
+    {
+    }
+
+    public class Line : DrawingObjectBase
+    {
+    }
 }
