@@ -8,10 +8,9 @@ namespace Valnovex.RAD2D.Exceptions {
     [Serializable]
     public class RAD2dComObjNotReleased : Rad2dException {
         /// <summary>
-        /// sMessage is only logged. The base default constructor gets no message, so Message does
-        /// not carry sMessage.
+        /// sMessage is the Message and is logged.
         /// </summary>
-        public RAD2dComObjNotReleased(String sMessage, RADAutomationLog logfile) {
+        public RAD2dComObjNotReleased(String sMessage, RADAutomationLog logfile) : base(sMessage) {
             logfile.LogException(sMessage);
         }
 

@@ -9,11 +9,10 @@ namespace Valnovex.RAD2D.Exceptions {
     public class RAD2dInvalidSelectSet : Rad2dException {
 
         /// <summary>
-        /// The fixed text only goes to the log. The base default constructor is used, so Message is
-        /// not this text.
+        /// The fixed text is the Message and goes to the log.
         /// </summary>
-        public RAD2dInvalidSelectSet(RADAutomationLog logfile) {
-            String sMessage = "SelectSet is invalid.  Save and close document.";
+        public RAD2dInvalidSelectSet(RADAutomationLog logfile) : base("SelectSet is invalid.  Save and close document.") {
+            String sMessage = Message;
             logfile.LogException(sMessage);
         }
 

@@ -51,7 +51,7 @@ namespace Valnovex.RAD2D.Tests
                 "The RAD Object is read-only and cannot be modified."
             }, TraceFile.Errors(root));
             Assert.Same(inner, outer.InnerException);
-            Assert.NotEqual("SelectSet is invalid.  Save and close document.", selectSet.Message);
+            Assert.Equal("SelectSet is invalid.  Save and close document.", selectSet.Message);
             Assert.Equal("The RAD Object is read-only and cannot be modified.", readOnly.Message);
         }
 
