@@ -2,8 +2,8 @@
  * Declares the typed exceptions the automation code throws, all derived from Rad2dException, so
  * one catch of the base type covers them. Most constructors that take a RADAutomationLog pass the
  * message and log to the base, whose constructor writes the message to the log file.
- * RAD2dInvalidSelectSet and RAD2dComObjNotReleased instead call the log from their own bodies and
- * keep the default Message. Each [Serializable] type has a protected (info, context) constructor.
+ * RAD2dInvalidSelectSet and RAD2dComObjNotReleased instead give the base only the message and
+ * log from their own bodies. Each [Serializable] type has a protected (info, context) constructor.
  * The formatter calls it when deserializing, and it rebuilds the exception through the base chain
  * without writing to the log.
  */
@@ -272,16 +272,13 @@ namespace Valnovex.RAD2D.Exceptions
     public class RAD2dInvalidSelectSet : Rad2dException
     {
         /// <summary>
-        /// With no base call written, C# chains to the parameterless Rad2dException(), which logs
-        /// nothing. Exception.Message therefore holds the framework's default text rather than the
-        /// select-set wording. Code that catches this exception and reads Message will not see what
-        /// went to the log.
+        /// The select-set wording goes to the base, which logs nothing, so Message holds the same
+        /// text that goes to the log.
         /// </summary>
         public RAD2dInvalidSelectSet(RADAutomationLog logfile)
+            : base("SelectSet is invalid.  Save and close document.")
         {
-            // This local is never passed to a base constructor. Editing the wording changes the
-            // log entry and nothing on the exception object.
-            string msg = "SelectSet is invalid.  Save and close document.";
+            string msg = Message;
             // Makes the same call the base logging constructor would make, because that
             // constructor is bypassed here. A null logfile throws NullReferenceException at this
             // line, after the Exception part is already initialised, so the caller gets that
@@ -306,22 +303,21 @@ namespace Valnovex.RAD2D.Exceptions
 
     /// <summary>
     /// Like RAD2dInvalidSelectSet, this type logs from its own body rather than through
-    /// base(message, logFile). The caller's text reaches the log file but not the exception's
-    /// Message. The serialization constructor below goes through the base chain and writes nothing.
+    /// base(message, logFile). The caller's text is the exception's Message and reaches the log
+    /// file. The serialization constructor below goes through the base chain and writes nothing.
     /// </summary>
     [Serializable()]
     public class RAD2dComObjNotReleased : Rad2dException
     {
         /// <summary>
-        /// No base call is written, so this chains to the parameterless Rad2dException(), which
-        /// does not log. The single LogExceptionToFile call below is therefore the only log entry
-        /// for each instance.
+        /// This chains to Rad2dException(string), which does not log. The single
+        /// LogExceptionToFile call below is therefore the only log entry for each instance.
         /// </summary>
         public RAD2dComObjNotReleased(string sMessage, RADAutomationLog logfile)
+            : base(sMessage)
         {
             // sMessage is logged exactly as given, and an empty or null value is passed straight
-            // through. Message on the thrown object stays the framework default even when sMessage
-            // holds text.
+            // through.
             logfile.LogExceptionToFile(sMessage);
         }
 		/// <summary>

@@ -197,7 +197,9 @@ namespace Valnovex.RAD2D.Logging
                 // The file is named from the applicationName argument, the current tick count and
                 // ".xml". For example, "Draw" with 637000000000000000 ticks gives
                 // "Draw637000000000000000.xml" in the temp folder. A null encoding makes
-                // XmlTextWriter write UTF-8.
+                // XmlTextWriter write UTF-8. A trace still open is closed first, so its file is
+                // complete and released.
+                LogInprocEndToFile();
                 Writer = new XmlTextWriter(LogFullPathFile, null);
                 Writer.WriteStartDocument();
                 // Formatting is set after WriteStartDocument, but it still applies to every
@@ -234,8 +236,9 @@ namespace Valnovex.RAD2D.Logging
                 if (Writer != null)
                 {
                     // XmlTextWriter.Close ends every element still open, including RAD_API_Logging
-                    // and XML, and then closes the file.
+                    // and XML, and then closes the file. Later calls then find no open file.
                     Writer.Close();
+                    Writer = null;
                 }
             }
         }
@@ -350,9 +353,11 @@ namespace Valnovex.RAD2D.Logging
                     else // use pure COM's objects' GetUniqueID() method
                     {
                         // Non-drawing objects get a "this" element whose Wrapper attribute is
-                        // their GetUniqueID result.
+                        // their GetUniqueID result. It is read before the element opens, so an
+                        // object without it, such as this logger, leaves no "this" element open.
+                        WrapperIdentity = _dynamic.GetUniqueID().ToString();
                         Writer.WriteStartElement("this");    // start element - "this"
-                        Writer.WriteAttributeString("Wrapper", _dynamic.GetUniqueID().ToString());
+                        Writer.WriteAttributeString("Wrapper", WrapperIdentity);
                         Writer.WriteEndElement();   // this
                     }
                 }
@@ -488,6 +493,12 @@ namespace Valnovex.RAD2D.Logging
                 return;
             }
 
+            // Nothing is written while logging is off or no file is open.
+            if (!this.IsLogging() || Writer == null)
+            {
+                return;
+            }
+
             // Opens an ArrayParameter element that wraps one Parameter entry per member. The
             // element is closed after the loop.
             Writer.WriteStartElement("ArrayParameter");
@@ -496,7 +507,7 @@ namespace Valnovex.RAD2D.Logging
 
             foreach (T mem in arrayParameter)
             {
-                string type = mem.GetType().ToString();
+                string type = mem == null ? "null" : mem.GetType().ToString();
 
                 // Members are routed by their runtime type name, so each element can be handled
                 // differently from the declared type T.
@@ -514,13 +525,15 @@ namespace Valnovex.RAD2D.Logging
                         LogParameter(parameterType, (object)mem);
                     }
                 }
-                else if (type == typeof(Image).ToString())
+                else if (mem is Image)
                 {
-                    // Image members are passed to the object overload, because no LogParameter
-                    // overload takes an Image.
-                    LogParameter(parameterType, (Image)Convert.ChangeType(mem, typeof(Image)));
+                    // Images, a Bitmap among them, are logged by their size.
+                    LogImageParameter(parameterType, (Image)(object)mem);
                 }
-                LogParameter(parameterType, type, mem.ToString());
+                else
+                {
+                    LogParameter(parameterType, type, mem == null ? null : mem.ToString());
+                }
             }
             // Closes the ArrayParameter element, which returns the nesting to the enclosing
             // Function element.
