@@ -147,22 +147,22 @@ namespace Valnovex.RAD2D.Logging
             {
                 var subKeyPath = "Software\\Pelrenor\\Applications\\" + ApplicationName + "\\RADAPILogging";
 
-                object subkey = null;
-                RegistryKey subkeyToSampleAppRFolder = null;
+                object loggingOptions = null;
+                RegistryKey loggingKey = null;
                 try
                 {
-                    subkeyToSampleAppRFolder = Registry.CurrentUser.OpenSubKey(subKeyPath);
-                    if (subkeyToSampleAppRFolder != null)
+                    loggingKey = Registry.CurrentUser.OpenSubKey(subKeyPath);
+                    if (loggingKey != null)
                     {
-                        subkey = subkeyToSampleAppRFolder.GetValue("LoggingOptions");
+                        loggingOptions = loggingKey.GetValue("LoggingOptions");
                     }
 
-                    if (subkey != null)
+                    if (loggingOptions != null)
                     {
                         // This unboxes the raw registry value, so only a DWORD-style integer value
                         // works. Any other value kind throws, and the catch below turns logging
                         // off.
-                        LoggingFlags loggingFlags = (LoggingFlags)subkey;
+                        LoggingFlags loggingFlags = (LoggingFlags)loggingOptions;
 
                         // Once enabled, this method never sets loggingEnabled back to false. Any
                         // nonzero flag combination switches tracing on.
@@ -189,9 +189,9 @@ namespace Valnovex.RAD2D.Logging
                 }
                 finally
                 {
-                    if (subkeyToSampleAppRFolder != null)
+                    if (loggingKey != null)
                     {
-                        subkeyToSampleAppRFolder.Close();
+                        loggingKey.Close();
                     }
 
                     // This runs on success, on failure and when the key is absent, so a missing
