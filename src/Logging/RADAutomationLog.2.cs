@@ -368,41 +368,40 @@ namespace Valnovex.RAD2D.Logging
             }
 
             string uniqueID = null;
-            object wrapper = callingObject;
 
             Type type = callingObject.GetType().BaseType;
-            bool baseClassIsTSObjectWrapper = false;
+            bool inheritsDrawingObjectBase = false;
 
             //test is einherit from DrawingObjectBase
-            while (type != typeof(object) && !baseClassIsTSObjectWrapper)
+            while (type != typeof(object) && !inheritsDrawingObjectBase)
             {
                 if (type.ToString().Split('[')[0].Contains("DrawingObjectBase"))
                 {
-                    baseClassIsTSObjectWrapper = true;
+                    inheritsDrawingObjectBase = true;
                 }
 
                 type = type.BaseType;
             }
 
             #region TS Wrapper
-            if (baseClassIsTSObjectWrapper)
+            if (inheritsDrawingObjectBase)
             {
                 try
                 {
                     // If GetUniqueID is missing or fails, the wrapper's Key(true) is used as the
                     // identity instead.
-                    uniqueID = ((dynamic)wrapper).GetUniqueID().ToString();
+                    uniqueID = ((dynamic)callingObject).GetUniqueID().ToString();
                 }
                 catch
                 {
-                    uniqueID = ((dynamic)wrapper).Key(true).ToString();
+                    uniqueID = ((dynamic)callingObject).Key(true).ToString();
                 }
                 if (uniqueID != null)
                 {
                     writer.WriteAttributeString(WRAPPERID, CompressRadObjectID(uniqueID));
                     return;
                 }
-                writer.WriteAttributeString(WRAPPERID, CompressRadObjectID(((dynamic)wrapper).GetUniqueID().ToString()));
+                writer.WriteAttributeString(WRAPPERID, CompressRadObjectID(((dynamic)callingObject).GetUniqueID().ToString()));
                 return;
             }
             try
@@ -410,7 +409,7 @@ namespace Valnovex.RAD2D.Logging
                 // Objects without a GetUniqueID member get no W attribute and get a Note child
                 // instead. This includes the logger itself, which the property-header and obsolete
                 // methods pass in.
-                writer.WriteAttributeString(WRAPPERID, CompressRadObjectID(((dynamic)wrapper).GetUniqueID().ToString()));
+                writer.WriteAttributeString(WRAPPERID, CompressRadObjectID(((dynamic)callingObject).GetUniqueID().ToString()));
             }
             catch (RuntimeBinderException)
             {
@@ -590,7 +589,7 @@ namespace Valnovex.RAD2D.Logging
                     writer.WriteAttributeString(PARAMETERTYPE, parameterType);
                     // The A element records the collection's full assembly-qualified type. Each
                     // element is then logged as a child P with its own short type code.
-                    writer.WriteAttributeString(DATATYPE, arrayParameter.GetType().AssemblyQualifiedName.ToString());
+                    writer.WriteAttributeString(DATATYPE, arrayParameter.GetType().AssemblyQualifiedName);
 
                     foreach (T o in arrayParameter)
                     {
@@ -740,9 +739,6 @@ namespace Valnovex.RAD2D.Logging
                         else
                         {
                             string uniqueID = null;
-                            object logobject = value;
-
-                            Type type1 = value.GetType();
 
                             // Only the direct base type is examined here, unlike the full
                             // hierarchy walk done for wrappers in LogFunctionStartPrivate. A plain
@@ -752,7 +748,7 @@ namespace Valnovex.RAD2D.Logging
                             {
                                 try
                                 {
-                                    uniqueID = ((dynamic)logobject).GetUniqueID().ToString();
+                                    uniqueID = ((dynamic)value).GetUniqueID().ToString();
                                     writer.WriteAttributeString(DATATYPE, value.ToString());
                                     writer.WriteAttributeString(VALUE, CompressRadObjectID(uniqueID));
                                 }
@@ -765,11 +761,11 @@ namespace Valnovex.RAD2D.Logging
                             else if (baseClassName.Contains("DrawingObjectBase"))
                             {
                                 BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
-                                MethodInfo methodInfo = type1.GetMethod("ComFromNet", flags);
+                                MethodInfo methodInfo = value.GetType().GetMethod("ComFromNet", flags);
 
                                 try
                                 {
-                                    uniqueID = ((dynamic)logobject).GetUniqueID().ToString();
+                                    uniqueID = ((dynamic)value).GetUniqueID().ToString();
                                 }
                                 catch
                                 {
@@ -803,7 +799,7 @@ namespace Valnovex.RAD2D.Logging
                             {
                                 try
                                 {
-                                    uniqueID = ((dynamic)logobject).GetUniqueID().ToString();
+                                    uniqueID = ((dynamic)value).GetUniqueID().ToString();
 
                                     writer.WriteAttributeString(DATATYPE, value.ToString());
                                     writer.WriteAttributeString(VALUE, CompressRadObjectID(uniqueID));
@@ -1030,7 +1026,7 @@ namespace Valnovex.RAD2D.Logging
             string type = value.GetType().ToString();
             // Only exact runtime types match, so jagged, multidimensional and object arrays take
             // the object path.
-            return value.GetType().ToString() == "System.Double[]" ||
+            return type == "System.Double[]" ||
                 type == "System.Int32[]" || 
                 type == "System.Int16[]" ||
                 type == "System.Single[]" || 
