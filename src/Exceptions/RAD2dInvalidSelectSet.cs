@@ -12,8 +12,7 @@ namespace Valnovex.RAD2D.Exceptions {
         /// The fixed text is the Message and goes to the log.
         /// </summary>
         public RAD2dInvalidSelectSet(RADAutomationLog logfile) : base("SelectSet is invalid.  Save and close document.") {
-            String sMessage = Message;
-            logfile.LogException(sMessage);
+            logfile.LogException(Message);
         }
 
         /// <summary>

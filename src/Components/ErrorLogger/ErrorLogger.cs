@@ -43,7 +43,7 @@ namespace Valnovex.RAD2D.Components.ErrorLogger
             {
                 // Asks for a one-megabyte reservation; if even that cannot be guaranteed, the
                 // process is treated as out of memory, whatever e actually was.
-                using (System.Runtime.MemoryFailPoint bigMem = new System.Runtime.MemoryFailPoint(1)) { }
+                using (new System.Runtime.MemoryFailPoint(1)) { }
             }
             catch (InsufficientMemoryException)
             {
@@ -151,7 +151,7 @@ namespace Valnovex.RAD2D.Components.ErrorLogger
         /// </summary>
         public static int FromHrErrorCode(this HrErrorCode hrCode)
         {
-            return unchecked((int)(uint)hrCode);
+            return unchecked((int)hrCode);
         }
     }
 }
