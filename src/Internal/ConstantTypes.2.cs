@@ -9,8 +9,8 @@ namespace Valnovex.RAD2D.Internal
         /// <summary>
         /// Equal to int.MinValue and int.MaxValue.
         /// </summary>
-        public const int INT_MIN = -2147483648;
-        public const int INT_MAX = 2147483647;
+        public const int INT_MIN = int.MinValue;
+        public const int INT_MAX = int.MaxValue;
 
         #region constants used in model building and for APIs
         /// <summary>		

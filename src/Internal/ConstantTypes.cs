@@ -9,8 +9,8 @@ namespace Valnovex.RAD2D.Internal
         /// <summary>
         /// Equal to the bounds of System.Int32.
         /// </summary>
-        public const int INT_MIN = -2147483648;
-        public const int INT_MAX = 2147483647;
+        public const int INT_MIN = int.MinValue;
+        public const int INT_MAX = int.MaxValue;
 
         // Parameter directions
 
