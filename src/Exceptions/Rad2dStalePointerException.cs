@@ -278,12 +278,11 @@ namespace Valnovex.RAD2D.Exceptions
         public RAD2dInvalidSelectSet(RADAutomationLog logfile)
             : base("SelectSet is invalid.  Save and close document.")
         {
-            string msg = Message;
             // Makes the same call the base logging constructor would make, because that
             // constructor is bypassed here. A null logfile throws NullReferenceException at this
             // line, after the Exception part is already initialised, so the caller gets that
             // exception instead of this one.
-            logfile.LogExceptionToFile(msg);
+            logfile.LogExceptionToFile(Message);
         }
 
 		/// <summary>

@@ -95,11 +95,7 @@ namespace Valnovex.RAD2D.Logging
         /// </summary>
         private string FormatObjectForLogging(object DO)
         {
-            string sValue = "";
-
-            sValue = "Object type : " + DO.GetType();
-
-            return sValue;
+            return "Object type : " + DO.GetType();
         }
         #endregion
 
@@ -228,8 +224,6 @@ namespace Valnovex.RAD2D.Logging
         /// </summary>
         public void LogInprocEndToFile()
         {
-            DateTime dtEnd = DateTime.Now;
-
             if (this.IsLogging())
             {
                 // if exceptions are catch more than once, make sure XML stream is still opened.
@@ -288,7 +282,7 @@ namespace Valnovex.RAD2D.Logging
 
                     string WrapperIdentity = null;
 
-                    dynamic _dynamic = oWrapper;
+                    dynamic dynamicWrapper = oWrapper;
                     Type objectType = oWrapper.GetType();
                     Type baseType = oWrapper.GetType().BaseType;
                     String TypeName = baseType.ToString();
@@ -309,11 +303,11 @@ namespace Valnovex.RAD2D.Logging
                             // open whichever fallback ends up supplying the Wrapper attribute.
                             Writer.WriteStartElement("this");    // start element - "this"
                             // unwrap the drawing object Com object and extract unique ID
-                            object dynObj = getComFromNetInstanceMeth.Invoke(oWrapper, null);
+                            getComFromNetInstanceMeth.Invoke(oWrapper, null);
                             // The first choice of identity is the OIDRoadmap member of the wrapper
                             // itself, resolved at run time through dynamic binding. The invoke
                             // result above is not used for it.
-                            WrapperIdentity = _dynamic.OIDRoadmap;
+                            WrapperIdentity = dynamicWrapper.OIDRoadmap;
                         }
                         catch (Exception e)
                         {
@@ -346,7 +340,7 @@ namespace Valnovex.RAD2D.Logging
                         {
                             // The last resort is the wrapper's own GetUniqueID, called through
                             // dynamic binding and converted to text.
-                            Writer.WriteAttributeString("Wrapper", _dynamic.GetUniqueID().ToString());
+                            Writer.WriteAttributeString("Wrapper", dynamicWrapper.GetUniqueID().ToString());
                             Writer.WriteEndElement();   // this
                         }
                     }
@@ -355,7 +349,7 @@ namespace Valnovex.RAD2D.Logging
                         // Non-drawing objects get a "this" element whose Wrapper attribute is
                         // their GetUniqueID result. It is read before the element opens, so an
                         // object without it, such as this logger, leaves no "this" element open.
-                        WrapperIdentity = _dynamic.GetUniqueID().ToString();
+                        WrapperIdentity = dynamicWrapper.GetUniqueID().ToString();
                         Writer.WriteStartElement("this");    // start element - "this"
                         Writer.WriteAttributeString("Wrapper", WrapperIdentity);
                         Writer.WriteEndElement();   // this
@@ -380,8 +374,6 @@ namespace Valnovex.RAD2D.Logging
         /// </summary>
         public void LogFunctionEnd(string sFuntionName)
         {
-            TimeSpan CurTime = DateTime.Now.TimeOfDay;
-
             if (this.IsLogging())
             {
                 try
@@ -433,21 +425,15 @@ namespace Valnovex.RAD2D.Logging
                 TimeSpan CurTime = DateTime.Now.TimeOfDay;
 
                 STime = CurTime.Hours.ToString() + ":" + CurTime.Minutes.ToString() + ":" + CurTime.Seconds.ToString();
-                DateTime dtEnd = DateTime.Now;
 
-                bool bSkip = false;
-
-                if (bSkip == false)
+                if (Writer != null)
                 {
-                    if (Writer != null)
-                    {
-                        // This element is nested inside whichever Function element is currently
-                        // open, so an exception appears under the call that raised it.
-                        Writer.WriteStartElement("RAD_API_Exception");
-                        Writer.WriteAttributeString("Time", STime);
-                        Writer.WriteAttributeString("Message", logString);
-                        Writer.WriteEndElement();    // Value
-                    }
+                    // This element is nested inside whichever Function element is currently
+                    // open, so an exception appears under the call that raised it.
+                    Writer.WriteStartElement("RAD_API_Exception");
+                    Writer.WriteAttributeString("Time", STime);
+                    Writer.WriteAttributeString("Message", logString);
+                    Writer.WriteEndElement();    // Value
                 }
             }
         }
@@ -503,7 +489,7 @@ namespace Valnovex.RAD2D.Logging
             // element is closed after the loop.
             Writer.WriteStartElement("ArrayParameter");
             Writer.WriteAttributeString("Type", parameterType);
-            Writer.WriteAttributeString("DataType", arrayParameter.GetType().AssemblyQualifiedName.ToString());
+            Writer.WriteAttributeString("DataType", arrayParameter.GetType().AssemblyQualifiedName);
 
             foreach (T mem in arrayParameter)
             {
@@ -613,7 +599,7 @@ namespace Valnovex.RAD2D.Logging
                     try
                     {
                         String sReturn = null;
-                        dynamic _dynamic = oValue;
+                        dynamic dynamicValue = oValue;
                         Type objectType = oValue.GetType();
                         Type baseType = oValue.GetType().BaseType;
                         String TypeName = baseType.ToString();
@@ -627,11 +613,11 @@ namespace Valnovex.RAD2D.Logging
                             try
                             {
                                 // if it is a dictionary object, unwrap & extract actual COM object Unique ID
-                                object dynObj = getComFromNetInstanceMeth.Invoke(oValue, null);
+                                getComFromNetInstanceMeth.Invoke(oValue, null);
                                 // The invoke result is discarded. The identity read here comes
                                 // from OIDRoadmap on the parameter object itself, through dynamic
                                 // binding.
-                                sReturn = _dynamic.OIDRoadmap;
+                                sReturn = dynamicValue.OIDRoadmap;
                             }
                             catch (Exception e)
                             {
@@ -660,7 +646,7 @@ namespace Valnovex.RAD2D.Logging
                             else
                             {
                                 Writer.WriteAttributeString("DataType", oValue.ToString());
-                                Writer.WriteAttributeString("value", _dynamic.GetUniqueID().ToString());
+                                Writer.WriteAttributeString("value", dynamicValue.GetUniqueID().ToString());
                             }
                         }
                         else // pure COM object that is not .NET wrapped
@@ -669,7 +655,7 @@ namespace Valnovex.RAD2D.Logging
                             // Otherwise the binder throws, and the catch below leaves the
                             // Parameter element with only its Type attribute.
                             Writer.WriteAttributeString("DataType", oValue.ToString());
-                            Writer.WriteAttributeString("value", _dynamic.GetUniqueID().ToString());
+                            Writer.WriteAttributeString("value", dynamicValue.GetUniqueID().ToString());
                         }
                     }
                     catch (Exception e)

@@ -94,11 +94,9 @@ namespace Valnovex.RAD2D.Components.ErrorLogger
             Type eType = e.GetType();
             if (eType == typeof(System.Runtime.InteropServices.COMException))
             {
-                System.Runtime.InteropServices.COMException comEx = 
-                    (System.Runtime.InteropServices.COMException)e;
                 // For the two codes that HandleComError lets pass, control falls out of the if
                 // chain and the generic Rad2dException carrying msgString is thrown instead.
-                HandleComError(comEx);
+                HandleComError((System.Runtime.InteropServices.COMException)e);
             }
             else if (eType == typeof(Rad2dStalePointerException))
             {
